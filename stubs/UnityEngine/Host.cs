@@ -87,7 +87,13 @@ namespace UnityEngine
 		// every frame while it is held.
 		public static void Press(GameObject target)
 		{
-			pointer = Camera.main.WorldToScreenPoint(target.transform.position);
+			Press(target, target.transform.position);
+		}
+
+		// Presses on the object at a world point of it.
+		public static void Press(GameObject target, Vector3 world)
+		{
+			pointer = Camera.main.WorldToScreenPoint(world);
 			pressTarget = target;
 			Frame();
 		}
