@@ -106,7 +106,7 @@ public class iTween : MonoBehaviour
 		else if (args.ContainsKey("time"))
 			tween.time = Number(args["time"]);
 		if (args.ContainsKey("looptype"))
-			tween.loop = (LoopType)args["looptype"];
+			tween.loop = args["looptype"] is string ? (LoopType)Enum.Parse(typeof(LoopType), (string)args["looptype"]) : (LoopType)args["looptype"];
 		component.tweens[kind] = tween;
 	}
 
