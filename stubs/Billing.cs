@@ -17,11 +17,6 @@ public class GooglePurchase
 public class GoogleSkuInfo
 {
 	public string productId { get; set; }
-
-	public override string ToString()
-	{
-		return "<GoogleSkuInfo> productId: " + productId;
-	}
 }
 
 public class GoogleIAB

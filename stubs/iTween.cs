@@ -8,9 +8,9 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum EaseType { linear, spring, easeInBack, easeOutBack, easeInBounce, easeOutBounce, easeInOutBounce }
+	public enum EaseType { linear, spring, easeInBack, easeInBounce, easeOutBounce }
 
-	public enum LoopType { none, loop, pingPong }
+	public enum LoopType { none, pingPong }
 
 	class Tween
 	{
@@ -121,17 +121,12 @@ public class iTween : MonoBehaviour
 			Apply(tween, value);
 			if (!ended)
 				continue;
-			if (tween.loop != LoopType.none)
+			if (tween.loop == LoopType.pingPong)
 			{
 				tween.elapsed = 0;
-				if (tween.loop == LoopType.pingPong)
-				{
-					Vector3 back = tween.from;
-					tween.from = tween.to;
-					tween.to = back;
-				}
-				else
-					Apply(tween, tween.from);
+				Vector3 back = tween.from;
+				tween.from = tween.to;
+				tween.to = back;
 				continue;
 			}
 			tweens.Remove(tween.kind);

@@ -46,11 +46,6 @@ namespace UnityEngine
 			return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
 		}
 
-		public override string ToString()
-		{
-			return name + " (" + GetType().Name + ")";
-		}
-
 		// Removes the object at the end of the frame; null does nothing.
 		public static void Destroy(Object obj)
 		{
@@ -78,8 +73,6 @@ namespace UnityEngine
 		internal bool activeFlag = true;
 		internal bool keptOnLoad;
 		public string tag = "Untagged";
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name)
 		{

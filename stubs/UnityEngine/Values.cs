@@ -31,11 +31,6 @@ namespace UnityEngine
 		{
 			return a + (b - a) * t;
 		}
-
-		public override string ToString()
-		{
-			return "(" + x + ", " + y + ", " + z + ")";
-		}
 	}
 
 	public struct Vector2
