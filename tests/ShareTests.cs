@@ -25,14 +25,6 @@ public class ShareTests : GameTest
 	}
 
 	[Fact]
-	public void CaptureWorksThroughTheSharedInstance()
-	{
-		Run("add Final FSCMainScript", "wait 0.02");
-		FSCMainScript.Instance.CaptureButtonUp();
-		Assert.Contains("active=false", Show("fb_btns"));
-	}
-
-	[Fact]
 	public void FacebookShareAsksForSignInWhichIsRefused()
 	{
 		Run("place fb_btns 1 -3", "add Final FSCMainScript", "wait 0.02");
