@@ -23,7 +23,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, List<GameObject>> byName = new Dictionary<string, List<GameObject>>();
 		static readonly List<Routine> routines = new List<Routine>();
 		static List<Action> later = new List<Action>();
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		internal static readonly List<Object> destroyQueue = new List<Object>();
 		internal static bool levelRequested;
 
@@ -160,30 +160,32 @@ namespace UnityEngine
 			{
 				held = pressTarget;
 				pressTarget = null;
-				Message(held, "OnMouseDown");
+				held.SendMessage("OnMouseDown", null, SendMessageOptions.DontRequireReceiver);
 			}
 			else if (held != null && !releasing)
-				Message(held, "OnMouseDrag");
+				held.SendMessage("OnMouseDrag", null, SendMessageOptions.DontRequireReceiver);
 			if (releasing && held != null)
 			{
 				GameObject released = held;
 				held = null;
-				Message(released, "OnMouseUp");
+				released.SendMessage("OnMouseUp", null, SendMessageOptions.DontRequireReceiver);
 				if (clickOnRelease)
 					foreach (Component c in released.components.ToArray())
 						c.Clicked();
 			}
 			releasing = clickOnRelease = false;
 
-			foreach (MonoBehaviour mb in Scripts())
+			// Scripts added during Start wait for the next frame's Start, as they are not yet started.
+			List<MonoBehaviour> scripts = Scripts();
+			foreach (MonoBehaviour mb in scripts)
 				if (!mb.started && Live(mb))
 				{
 					mb.started = true;
-					Invoke(mb, "Start", null, false);
+					Invoke(mb, "Start", null);
 				}
-			foreach (MonoBehaviour mb in Scripts())
+			foreach (MonoBehaviour mb in scripts)
 				if (mb.started && Live(mb))
-					Invoke(mb, "Update", null, false);
+					Invoke(mb, "Update", null);
 
 			foreach (Routine r in routines.ToArray())
 				if (!r.atEndOfFrame && frameCount >= r.notBeforeFrame && time >= r.resumeAt - 1e-9)
@@ -235,7 +237,7 @@ namespace UnityEngine
 					if (!c.destroyed)
 					{
 						if (c is MonoBehaviour && c.gameObject.activeInHierarchy)
-							Invoke((MonoBehaviour)c, "OnDisable", null, false);
+							Invoke((MonoBehaviour)c, "OnDisable", null);
 						c.gameObject.components.Remove(c);
 						c.destroyed = true;
 					}
@@ -252,7 +254,7 @@ namespace UnityEngine
 			foreach (Component c in go.components.ToArray())
 			{
 				if (c is MonoBehaviour && active && !c.destroyed)
-					Invoke((MonoBehaviour)c, "OnDisable", null, false);
+					Invoke((MonoBehaviour)c, "OnDisable", null);
 				c.destroyed = true;
 			}
 			go.destroyed = true;
@@ -279,14 +281,8 @@ namespace UnityEngine
 
 		internal static void Register(GameObject go)
 		{
-			if (!scene.Contains(go))
-				scene.Add(go);
+			scene.Add(go);
 			Named(go.name).Add(go);
-		}
-
-		internal static void Unregister(GameObject go)
-		{
-			Named(go.name).Remove(go);
 		}
 
 		internal static List<GameObject> Named(string name)
@@ -309,10 +305,10 @@ namespace UnityEngine
 			if (!mb.awake)
 			{
 				mb.awake = true;
-				Invoke(mb, "Awake", null, false);
+				Invoke(mb, "Awake", null);
 			}
 			if (!mb.destroyed && !mb.dying)
-				Invoke(mb, "OnEnable", null, false);
+				Invoke(mb, "OnEnable", null);
 		}
 
 		internal static void ActiveChanged(MonoBehaviour mb, bool active)
@@ -321,28 +317,21 @@ namespace UnityEngine
 				Wake(mb);
 			else
 			{
-				Invoke(mb, "OnDisable", null, false);
+				Invoke(mb, "OnDisable", null);
 				routines.RemoveAll(r => r.owner == mb);
 			}
 		}
 
-		static void Message(GameObject go, string message)
-		{
-			foreach (Component c in go.components.ToArray())
-				if (c is MonoBehaviour && !c.destroyed)
-					Invoke((MonoBehaviour)c, message, null, false);
-		}
-
 		// Calls a method found by name (private ones and base classes' included); one returning
 		// IEnumerator starts as a coroutine. Returns whether the script has that method.
-		internal static bool Invoke(MonoBehaviour mb, string name, object value, bool withValue)
+		internal static bool Invoke(MonoBehaviour mb, string name, object value)
 		{
 			MethodInfo method = Find(mb.GetType(), name);
 			if (method == null)
 				return false;
 			ParameterInfo[] parameters = method.GetParameters();
 			object[] args = new object[parameters.Length];
-			if (parameters.Length == 1 && withValue && value != null)
+			if (parameters.Length == 1 && value != null)
 				args[0] = parameters[0].ParameterType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, parameters[0].ParameterType, System.Globalization.CultureInfo.InvariantCulture);
 			object result;
 			try
@@ -361,9 +350,8 @@ namespace UnityEngine
 
 		static MethodInfo Find(Type type, string name)
 		{
-			string key = type.FullName + ":" + name;
 			MethodInfo found;
-			if (methods.TryGetValue(key, out found))
+			if (methods.TryGetValue((type, name), out found))
 				return found;
 			for (Type t = type; t != null && found == null; t = t.BaseType)
 				foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -372,7 +360,7 @@ namespace UnityEngine
 						found = m;
 						break;
 					}
-			methods[key] = found;
+			methods[(type, name)] = found;
 			return found;
 		}
 

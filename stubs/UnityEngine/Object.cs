@@ -86,7 +86,12 @@ namespace UnityEngine
 		public override string name
 		{
 			get { return base.name; }
-			set { Host.Unregister(this); base.name = value; Host.Register(this); }
+			set
+			{
+				Host.Named(base.name).Remove(this);
+				base.name = value;
+				Host.Named(value).Add(this);
+			}
 		}
 
 		public Transform transform
@@ -200,7 +205,7 @@ namespace UnityEngine
 		{
 			bool received = false;
 			foreach (Component c in components.ToArray())
-				if (c is MonoBehaviour && Host.Invoke((MonoBehaviour)c, methodName, value, true))
+				if (c is MonoBehaviour && Host.Invoke((MonoBehaviour)c, methodName, value))
 					received = true;
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Host.Print("SendMessage " + methodName + " has no receiver!");
