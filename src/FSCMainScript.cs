@@ -10,7 +10,7 @@ public class FSCMainScript : MonoBehaviour
 	public static FSCMainScript Instance {
 		get {
 			if (instance == null) {
-				instance = new FSCMainScript ();
+				instance = (FSCMainScript)FindObjectOfType (typeof(FSCMainScript));
 			}
 			return instance;
 		}
@@ -72,7 +72,6 @@ public class FSCMainScript : MonoBehaviour
 		if (FB.IsLoggedIn) {
 			StartCoroutine (TakeScreenshot ());
 			AdsHandler.Instance.obj.Call("showWaitDialog");
-			enableButtons();
 		}
 		else{
 			enableButtons();
@@ -92,7 +91,9 @@ public class FSCMainScript : MonoBehaviour
 		Texture2D tex = new Texture2D (width, height, TextureFormat.RGB24, false);
 		tex.ReadPixels (new Rect (0, 0, width, height), 0, 0);
 		tex.Apply ();
+		enableButtons ();
 		byte[] screenshot = tex.EncodeToPNG ();
+		Destroy (tex);
 		var wwwForm = new WWWForm ();
 		wwwForm.AddBinaryData ("image", screenshot, "InteractiveConsole.png");
 		wwwForm.AddField ("message", "Be mommy’s little helper and decorate the newborn baby’s first room with wonderful room decoration. Download NewBorn Baby Room Maker now and have ultimate room makeover fun.\n" +

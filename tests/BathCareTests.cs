@@ -121,5 +121,6 @@ public class BathCareTests : GameTest
 		Assert.Contains("screenshot ", Run("wait 0.05"));
 		Assert.Contains("alpha=0", Show("white"));
 		Assert.Contains("active=false", Show("fb_btns"));
+		Assert.Same(GameObject.Find("Final").GetComponent<FSCMainScript>(), FSCMainScript.Instance);
 	}
 }

@@ -231,7 +231,7 @@ namespace UnityEngine
 					foreach (GameObject each in all)
 						Remove(each);
 				}
-				else
+				else if (obj is Component)
 				{
 					Component c = (Component)obj;
 					if (!c.destroyed)
@@ -242,6 +242,8 @@ namespace UnityEngine
 						c.destroyed = true;
 					}
 				}
+				else
+					obj.destroyed = true;
 			}
 			routines.RemoveAll(r => r.done || r.owner.destroyed);
 		}
@@ -277,6 +279,17 @@ namespace UnityEngine
 					if (c is MonoBehaviour)
 						all.Add((MonoBehaviour)c);
 			return all;
+		}
+
+		// The first component of that type on an active object, or null.
+		internal static Component FindComponent(Type type)
+		{
+			foreach (GameObject go in scene)
+				if (go.activeInHierarchy)
+					foreach (Component c in go.components)
+						if (type.IsInstanceOfType(c))
+							return c;
+			return null;
 		}
 
 		internal static void Register(GameObject go)

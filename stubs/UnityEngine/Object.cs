@@ -55,6 +55,11 @@ namespace UnityEngine
 			Host.destroyQueue.Add(obj);
 		}
 
+		public static Object FindObjectOfType(Type type)
+		{
+			return Host.FindComponent(type);
+		}
+
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target as GameObject;
