@@ -388,8 +388,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
 					iTween.MoveTo(GameObject.Find("zoomednail_1"), iTween.Hash("y", -7.23f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
 					iscutter1=true;
-					AllCut();
 					FlagCut();	
+					AllCut();
 				}
 			}
 		}
@@ -404,8 +404,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
 					iTween.MoveTo(GameObject.Find("zoomednail_2"), iTween.Hash("y", -7.23f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
 					iscutter2=true;
-					AllCut();
 					FlagCut();	
+					AllCut();
 				}
 			}
 		}
@@ -420,8 +420,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
 					iTween.MoveTo(GameObject.Find("zoomednail_3"), iTween.Hash("y", -7.23f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
 					iscutter3=true;
-					AllCut();
 					FlagCut();	
+					AllCut();
 				}
 			}
 		}
@@ -436,8 +436,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
 					iTween.MoveTo(GameObject.Find("zoomednail_4"), iTween.Hash("y", -7.23f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
 					iscutter4=true;
-					AllCut();
 					FlagCut();	
+					AllCut();
 				}
 			}
 		}
@@ -452,8 +452,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
 					iTween.MoveTo(GameObject.Find("zoomednail_5"), iTween.Hash("y", -7.23f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
 					iscutter5=true;
-					AllCut();
 					FlagCut();	
+					AllCut();
 				}
 			}
 		}
@@ -468,8 +468,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
 					iTween.MoveTo(GameObject.Find("zoomednail_6"), iTween.Hash("y", -7.23f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
 					iscutter6=true;
-					AllCut();
 					FlagCut();
+					AllCut();
 				}
 			}
 		}
@@ -484,8 +484,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
 					iTween.MoveTo(GameObject.Find("zoomednail_7"), iTween.Hash("y", -7.23f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
 					iscutter7=true;
-					AllCut();
 					FlagCut();	
+					AllCut();
 				}
 			}
 		}
@@ -500,8 +500,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
 					iTween.MoveTo(GameObject.Find("zoomednail_8"), iTween.Hash("y", -7.23f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
 					iscutter8=true;
-					AllCut();
 					FlagCut();	
+					AllCut();
 				}
 			}
 		}
@@ -516,8 +516,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
 					iTween.MoveTo(GameObject.Find("zoomednail_9"), iTween.Hash("y", -7.23f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
 					iscutter9=true;
-					AllCut();
 					FlagCut();	
+					AllCut();
 				}
 			}
 
@@ -533,8 +533,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
 					iTween.MoveTo(GameObject.Find("zoomednail_10"), iTween.Hash("y", -7.23f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
 					iscutter10=true;
-					AllCut();
 					FlagCut();	
+					AllCut();
 				}
 			}
 		}
@@ -549,8 +549,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("zommeddirt_1").transform
 					.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0.0f);
 					isdirt1=true;
-					Alldirt();
 					Flagdirt();	
+					Alldirt();
 				}
 			}
 		}
@@ -564,8 +564,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("zommeddirt_2").transform
 						.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0.0f);
 					isdirt2=true;
-					Alldirt();
 					Flagdirt();	
+					Alldirt();
 				}
 			}
 		}
@@ -579,8 +579,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("zommeddirt_3").transform
 						.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0.0f);
 					isdirt3=true;
-					Alldirt();
 					Flagdirt();	
+					Alldirt();
 				}
 			}
 		}
@@ -594,8 +594,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("zommeddirt_4").transform
 						.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0.0f);
 					isdirt4=true;
-					Alldirt();
 					Flagdirt();	
+					Alldirt();
 				}
 			}
 		}
@@ -624,8 +624,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("zommeddirt_6").transform
 						.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0.0f);
 					isdirt6=true;
-					Alldirt();
 					Flagdirt();	
+					Alldirt();
 				}
 			}
 		}
@@ -639,8 +639,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("zommeddirt_7").transform
 						.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0.0f);
 					isdirt7=true;
-					Alldirt();
 					Flagdirt();	
+					Alldirt();
 				}
 			}
 		}
@@ -654,8 +654,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("zommeddirt_8").transform
 						.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0.0f);
 					isdirt8=true;
-					Alldirt();
 					Flagdirt();
+					Alldirt();
 				}
 			}
 		}
@@ -669,8 +669,8 @@ public class SpaSceneScript : MonoBehaviour
 					GameObject.Find("zommeddirt_9").transform
 						.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0.0f);
 					isdirt9=true;
-					Alldirt();
 					Flagdirt();	
+					Alldirt();
 				}
 			}
 		}
@@ -887,7 +887,7 @@ public class SpaSceneScript : MonoBehaviour
 		{
 			if(GameObject.Find("sponge").transform.position.y > -1.93359782 && GameObject.Find("sponge").transform.position.y < 1.06640218)
 			{				
-				if(!issponge1)
+				if(!issponge1 && alpha_cream_1>0.0f)
 				{
 					
 					GameManager.Instance.pointer_feet.SetActive(false);
@@ -962,7 +962,7 @@ public class SpaSceneScript : MonoBehaviour
 		{
 			if(GameObject.Find("soap").transform.position.y > -1.93985248 && GameObject.Find("soap").transform.position.y < 1.06014752)
 			{	
-				if(!issoap1)
+				if(!issoap1 && alpha_dirt_1>0.0f)
 				{
 					
 					GameManager.Instance.pointer_feet.SetActive(false);
@@ -1036,7 +1036,7 @@ public class SpaSceneScript : MonoBehaviour
 		{
 			if(GameObject.Find("brush").transform.position.y > -1.93985248 && GameObject.Find("brush").transform.position.y < 1.06014752)
 			{
-				if(!isbrush1)
+				if(!isbrush1 && alpha_soap_1>0.0f)
 				{
 					GameManager.Instance.pointer_feet.SetActive(false);
 					
@@ -1192,7 +1192,7 @@ public class SpaSceneScript : MonoBehaviour
 		{
 			if(GameObject.Find("cream_blot1").transform.position.y > -0.94109619 && GameObject.Find("cream_blot1").transform.position.y < 1.05890381)
 			{
-				if(!iscream1)
+				if(!iscream1 && alpha_creamblot_1>0.0f)
 				{
 					GameManager.Instance.pointer_feet.SetActive(false);
 					
@@ -1230,7 +1230,7 @@ public class SpaSceneScript : MonoBehaviour
 		{
 			if(GameObject.Find("towel").transform.position.y > -1.05282784 && GameObject.Find("towel").transform.position.y < 0.94717216)
 			{
-				if(!istowel1)
+				if(!istowel1 && alpha_shower_1>0.0f)
 				{
 					if(!GameObject.Find("sound_towel").audio.isPlaying)
 					{
@@ -1428,7 +1428,7 @@ public class SpaSceneScript : MonoBehaviour
 	{
 		if(iscutter1==true||iscutter2==true||iscutter3==true||iscutter4==true||iscutter5==true||iscutter6==true||iscutter7==true||iscutter8==true||iscutter9==true||iscutter10==true)
 		{
-			GameManager.Instance.pointer_feet.SetActive(false);
+			GameManager.Instance.pointer_nail.SetActive(false);
 		}
 	}
 	
