@@ -101,7 +101,7 @@ public class BabyCareScript : MonoBehaviour
 				if(alpha_tissue <= 0.0f)
 				{
 					GameObject.Find ("sound_towel").audio.Stop();
-					istissue = false;
+					istissue = true;
 					playSparkles();
 					GameObject.Find("tissue").transform.GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
 					Destroy(GameObject.Find("tissue").GetComponent<DragSpa>());
@@ -141,7 +141,7 @@ public class BabyCareScript : MonoBehaviour
 		if(GameObject.Find("cream").transform.position.y > -0.9093066)
 		if(GameObject.Find("cream").transform.position.y < 0.2906934 && !iscream)
 		{
-			iscream = false;
+			iscream = true;
 			GameObject.Find("cream").transform.GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
 			Destroy(GameObject.Find("cream").GetComponent<DragSpa>());
 			iTween.MoveTo(GameObject.Find("cream"), iTween.Hash("x",-5.667412, "speed",5f));
@@ -158,7 +158,7 @@ public class BabyCareScript : MonoBehaviour
 		if(GameObject.Find("diaper").transform.position.y > -0.6093066)
 		if(GameObject.Find("diaper").transform.position.y < -0.009306599999999998 && !isnewdaiper)
 		{
-			isnewdaiper = false;
+			isnewdaiper = true;
 			GameObject.Find("diaper").transform.GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
 			Destroy(GameObject.Find("diaper").GetComponent<DragSpa>());
 			iTween.MoveTo(GameObject.Find("diaper"), iTween.Hash("x",-5.667412, "speed",5f));
