@@ -21,7 +21,7 @@ public class CharacterSelectScript : MonoBehaviour
 	void Update ()
 	{
 
-				if (Application.platform == RuntimePlatform.Android && Input.GetKey (KeyCode.Escape)) {
+				if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown (KeyCode.Escape)) {
 						Destroy (GameObject.Find ("in_game_sound"));
 						GameObject.Find ("BtnPress").audio.Play ();
 						Application.LoadLevel (1);

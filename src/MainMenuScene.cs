@@ -68,7 +68,7 @@ public class MainMenuScene : MonoBehaviour
 	void Update ()
 	{
 		if (Application.platform == RuntimePlatform.Android) {
-			if (Input.GetKey (KeyCode.Escape)) {
+			if (Input.GetKeyDown (KeyCode.Escape)) {
 				AdsHandler.Instance.loadAndroidNative ();
 				AdsHandler.Instance.obj.Call ("showAlert", "exitGame", "MainMenu", "Are you sure you want to exit ?");
 			}

@@ -33,7 +33,7 @@ public class SceneSelectionScript : MonoBehaviour
 		void Update ()
 		{
 
-				if (Application.platform == RuntimePlatform.Android && Input.GetKey (KeyCode.Escape)) {
+				if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown (KeyCode.Escape)) {
 						Destroy (GameObject.Find ("in_game_sound"));
 						Application.LoadLevel (1);
 				}

@@ -843,7 +843,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if (Application.platform == RuntimePlatform.Android)
 		{
-			if (Input.GetKey(KeyCode.Escape))
+			if (Input.GetKeyDown(KeyCode.Escape))
 			{
 				Application.LoadLevel(2);
 			}

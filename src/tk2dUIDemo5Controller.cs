@@ -46,7 +46,7 @@ public class tk2dUIDemo5Controller : tk2dUIBaseDemoController {
 
 	//For Back Press ..!
 	void Update(){
-		if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
 		{				
 			Application.LoadLevel(GameManager.Instance.i_SceneNo);
 		}
