@@ -34,7 +34,7 @@ public class BabyCareScript : MonoBehaviour
 		alpha_rash = 1.0f;
 		alpha_tissue = 1.0f;
 		alpha_stars = 0.0f;
-		ParticleSystem ps_puff = GameObject.Find ("particle_puff").GetComponent<ParticleSystem> ();
+		GameObject.Find ("particle_puff").GetComponent<ParticleSystem> ();
 		GameObject.Find ("particle_puff").renderer.sortingOrder = 19;
 
 		Utils.ZoomInOutModifier (GameObject.Find("indicator"),0.5f,1.1f,1.1f,1.1f);
@@ -180,7 +180,7 @@ public class BabyCareScript : MonoBehaviour
 	void playSparkles()
 	{
 		GameObject.Find ("sound_sparkles").audio.Play ();
-		ParticleSystem ps = GameObject.Find ("particle_bath").GetComponent<ParticleSystem> ();
+		GameObject.Find ("particle_bath").GetComponent<ParticleSystem> ();
 		GameObject.Find ("particle_bath").renderer.sortingOrder = 100;
 		GameObject.Find("particle_bath").GetComponent<ParticleSystem>().Play();
 	}
@@ -250,15 +250,15 @@ public class BabyCareScript : MonoBehaviour
 	void playfinalSparkles()
 	{
 		GameObject.Find ("nicejob").audio.Play ();
-		ParticleSystem s1 = GameObject.Find ("final1").GetComponent<ParticleSystem> ();
+		GameObject.Find ("final1").GetComponent<ParticleSystem> ();
 		GameObject.Find ("final1").renderer.sortingOrder = 100;
 		GameObject.Find("final1").GetComponent<ParticleSystem>().Play();
 		
-		ParticleSystem s2 = GameObject.Find ("final2").GetComponent<ParticleSystem> ();
+		GameObject.Find ("final2").GetComponent<ParticleSystem> ();
 		GameObject.Find ("final2").renderer.sortingOrder = 100;
 		GameObject.Find("final2").GetComponent<ParticleSystem>().Play();
 		
-		ParticleSystem s3 = GameObject.Find ("final3").GetComponent<ParticleSystem> ();
+		GameObject.Find ("final3").GetComponent<ParticleSystem> ();
 		GameObject.Find ("final3").renderer.sortingOrder = 100;
 		GameObject.Find("final3").GetComponent<ParticleSystem>().Play();
 	}

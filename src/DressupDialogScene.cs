@@ -33,7 +33,7 @@ public class DressupDialogScene : MonoBehaviour {
 
 	private tk2dSprite _SBanadage;
 	void Start() {
-		LockInApps LAIA = new LockInApps();
+		new LockInApps();
 
 		GameManager.Instance.buttons = GameObject.Find("buttons");
 	}

@@ -202,7 +202,7 @@ public class roomcleanupScript : MonoBehaviour {
 								((tk2dSprite)GameObject.Find ("wall6").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall6);
 								if (alpha_wall6<=0f)
 								{
-									var gameobjectps111 = GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
+									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
 									GameObject.Find("spark_duster").renderer.sortingOrder = 100;
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>().Play();
 									GameObject.Find("sound_duster").audio.Stop();
@@ -248,7 +248,7 @@ public class roomcleanupScript : MonoBehaviour {
 								((tk2dSprite)GameObject.Find ("wall5").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall5);
 								if (alpha_wall5<=0f)
 								{
-									var gameobjectps7 = GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
+									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
 									GameObject.Find("spark_duster").renderer.sortingOrder = 100;
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>().Play();
 									GameObject.Find("sound_duster").audio.Stop();
@@ -294,7 +294,7 @@ public class roomcleanupScript : MonoBehaviour {
 								((tk2dSprite)GameObject.Find ("wall4").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall4);
 								if (alpha_wall4<=0f)
 								{
-									var gameobjectps3 = GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
+									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
 									GameObject.Find("spark_duster").renderer.sortingOrder = 100;
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>().Play();
 									GameObject.Find("sound_duster").audio.Stop();
@@ -340,7 +340,7 @@ public class roomcleanupScript : MonoBehaviour {
 								((tk2dSprite)GameObject.Find ("wall3").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall3);
 								if (alpha_wall3<=0f)
 								{
-									var gameobjectps2 = GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
+									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
 									GameObject.Find("spark_duster").renderer.sortingOrder = 100;
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>().Play();
 									GameObject.Find("sound_duster").audio.Stop();
@@ -386,7 +386,7 @@ public class roomcleanupScript : MonoBehaviour {
 								((tk2dSprite)GameObject.Find ("wall2").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall2);
 								if (alpha_wall2<=0f)
 								{
-									var gameobjectps8 = GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
+									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
 									GameObject.Find("spark_duster").renderer.sortingOrder = 100;
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>().Play();
 									GameObject.Find("sound_duster").audio.Stop();
@@ -429,7 +429,7 @@ public class roomcleanupScript : MonoBehaviour {
 								((tk2dSprite)GameObject.Find ("wall1").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall1);
 								if (alpha_wall1<=0f)
 								{
-									var gameobjectps10 = GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
+									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
 									GameObject.Find("spark_duster").renderer.sortingOrder = 100;
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>().Play();
 									GameObject.Find("sound_duster").audio.Stop();
@@ -488,7 +488,7 @@ public class roomcleanupScript : MonoBehaviour {
 								((tk2dSprite)GameObject.Find ("mop2").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_mop2);
 								if (alpha_mop2<=0f)
 								{
-									var gameobjectps6 = GameObject.Find ("spark_mop").GetComponent<ParticleSystem>();
+									GameObject.Find ("spark_mop").GetComponent<ParticleSystem>();
 									GameObject.Find("spark_mop").renderer.sortingOrder = 100;
 									GameObject.Find ("spark_mop").GetComponent<ParticleSystem>().Play();
 									GameObject.Find("sound_mop").audio.Stop();
@@ -534,7 +534,7 @@ public class roomcleanupScript : MonoBehaviour {
 								((tk2dSprite)GameObject.Find ("mop1").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_mop1);
 								if (alpha_mop1<=0f)
 								{
-									var gameobjectps5 = GameObject.Find ("spark_mop").GetComponent<ParticleSystem>();
+									GameObject.Find ("spark_mop").GetComponent<ParticleSystem>();
 									GameObject.Find("spark_mop").renderer.sortingOrder = 100;
 									GameObject.Find ("spark_mop").GetComponent<ParticleSystem>().Play();
 									GameObject.Find("sound_mop").audio.Stop();
@@ -604,7 +604,7 @@ public class roomcleanupScript : MonoBehaviour {
 								((tk2dSprite)GameObject.Find ("dirt2").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_dirt2);
 								if (alpha_dirt2<=0f)
 								{
-									var gameobjectps0 = GameObject.Find ("spark_broom").GetComponent<ParticleSystem>();
+									GameObject.Find ("spark_broom").GetComponent<ParticleSystem>();
 									GameObject.Find("spark_broom").renderer.sortingOrder = 100;
 									GameObject.Find ("spark_broom").GetComponent<ParticleSystem>().Play();
 									GameObject.Find("sound_brush").audio.Stop();
@@ -646,7 +646,7 @@ public class roomcleanupScript : MonoBehaviour {
 								((tk2dSprite)GameObject.Find ("dirt1").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_dirt1);
 								if (alpha_dirt1<=0f)
 								{
-									var gameobjectps4 = GameObject.Find ("spark_broom").GetComponent<ParticleSystem>();
+									GameObject.Find ("spark_broom").GetComponent<ParticleSystem>();
 									GameObject.Find("spark_broom").renderer.sortingOrder = 100;
 									GameObject.Find ("spark_broom").GetComponent<ParticleSystem>().Play();
 									GameObject.Find("sound_brush").audio.Stop();
@@ -1124,7 +1124,7 @@ public class roomcleanupScript : MonoBehaviour {
 		((tk2dSprite)GameObject.Find ("indicator_bin").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
 		((tk2dSprite)GameObject.Find ("indicator_bin2").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
 		GameObject.Find ("sound_tap").audio.Play();
-		var gameobjectps9 = GameObject.Find ("spark_bin").GetComponent<ParticleSystem>();
+		GameObject.Find ("spark_bin").GetComponent<ParticleSystem>();
 		GameObject.Find("spark_bin").renderer.sortingOrder = 100;
 		GameObject.Find ("spark_bin").GetComponent<ParticleSystem>().Play();
 	}
@@ -1133,7 +1133,7 @@ public class roomcleanupScript : MonoBehaviour {
 		
 		
 		GameObject.Find ("sound_sparkles").audio.Play();
-		var gameobjectps = GameObject.Find ("sparkles").GetComponent<ParticleSystem>();
+		GameObject.Find ("sparkles").GetComponent<ParticleSystem>();
 		GameObject.Find("sparkles").renderer.sortingOrder = 100;
 		GameObject.Find ("sparkles").GetComponent<ParticleSystem>().Play();
 	}

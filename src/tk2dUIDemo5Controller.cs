@@ -27,7 +27,7 @@ public class tk2dUIDemo5Controller : tk2dUIBaseDemoController {
 			sprite.spriteId = i;
 			sprite.SortingOrder = sortOrder;
 			sprite.SetSprite(sprite.Collection.GetSpriteIdByName(gameObjName + i));
-			SSButton SSS = spriteObj.AddComponent<SSButton>();
+			spriteObj.AddComponent<SSButton>();
 			sprite.transform.localScale = new Vector3(1,1,0);	
 			spriteObj.transform.parent = autoScrollableArea.contentContainer.transform;
 			spriteObj.transform.localPosition = new Vector3(xAddContent, -2.0f , 0 );
