@@ -146,17 +146,17 @@ public class roomcleanupScript : MonoBehaviour {
 		if (wall1 == true && wall2 == true && wall3==true && wall4==true && wall5==true  && wall6==true && isallduster==false)		
 		{
 			GameObject.Find("sound_duster").audio.Stop();
-			((tk2dSprite)GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+			GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 			sparkles();
 			Destroy(GameObject.Find ("duster").GetComponent<DragSpa>());
 			iTween.MoveTo(GameObject.Find ("duster"), iTween.Hash("x",-5.667412f, "speed",5f));
 			isallduster=true;
 			GameManager.Instance.forward.SetActive (true);
-			((tk2dSprite)GameObject.Find ("stars1").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,1f);
-			((tk2dSprite)GameObject.Find ("stars2").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,1f);
-			((tk2dSprite)GameObject.Find ("stars3").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,1f);
-			((tk2dSprite)GameObject.Find ("stars4").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,1f);
-			((tk2dSprite)GameObject.Find ("stars5").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,1f);
+			GameObject.Find ("stars1").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
+			GameObject.Find ("stars2").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
+			GameObject.Find ("stars3").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
+			GameObject.Find ("stars4").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
+			GameObject.Find ("stars5").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 			GameObject.Find ("nicejob").audio.Play();
 			
 			
@@ -190,7 +190,7 @@ public class roomcleanupScript : MonoBehaviour {
 						if (wall6==false)		
 						{
 							
-							((tk2dSprite)GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+							GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 							if (GameObject.Find ("sound_duster").audio.isPlaying==false)
 							{
 								GameObject.Find ("sound_duster").audio.Play();
@@ -199,7 +199,7 @@ public class roomcleanupScript : MonoBehaviour {
 							if (alpha_wall6>=0f)
 							{
 								alpha_wall6-=0.008f;
-								((tk2dSprite)GameObject.Find ("wall6").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall6);
+								GameObject.Find ("wall6").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,alpha_wall6);
 								if (alpha_wall6<=0f)
 								{
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
@@ -236,7 +236,7 @@ public class roomcleanupScript : MonoBehaviour {
 						if (wall5==false)		
 						{
 							
-							((tk2dSprite)GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+							GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 							if (GameObject.Find ("sound_duster").audio.isPlaying==false)
 							{
 								GameObject.Find ("sound_duster").audio.Play();
@@ -245,7 +245,7 @@ public class roomcleanupScript : MonoBehaviour {
 							if (alpha_wall5>=0f)
 							{
 								alpha_wall5-=0.008f;
-								((tk2dSprite)GameObject.Find ("wall5").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall5);
+								GameObject.Find ("wall5").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,alpha_wall5);
 								if (alpha_wall5<=0f)
 								{
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
@@ -282,7 +282,7 @@ public class roomcleanupScript : MonoBehaviour {
 						if (wall4==false)		
 						{
 							
-							((tk2dSprite)GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+							GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 							if (GameObject.Find ("sound_duster").audio.isPlaying==false)
 							{
 								GameObject.Find ("sound_duster").audio.Play();
@@ -291,7 +291,7 @@ public class roomcleanupScript : MonoBehaviour {
 							if (alpha_wall4>=0f)
 							{
 								alpha_wall4-=0.008f;
-								((tk2dSprite)GameObject.Find ("wall4").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall4);
+								GameObject.Find ("wall4").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,alpha_wall4);
 								if (alpha_wall4<=0f)
 								{
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
@@ -328,7 +328,7 @@ public class roomcleanupScript : MonoBehaviour {
 						if (wall3==false)		
 						{
 							
-							((tk2dSprite)GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+							GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 							if (GameObject.Find ("sound_duster").audio.isPlaying==false)
 							{
 								GameObject.Find ("sound_duster").audio.Play();
@@ -337,7 +337,7 @@ public class roomcleanupScript : MonoBehaviour {
 							if (alpha_wall3>=0f)
 							{
 								alpha_wall3-=0.008f;
-								((tk2dSprite)GameObject.Find ("wall3").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall3);
+								GameObject.Find ("wall3").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,alpha_wall3);
 								if (alpha_wall3<=0f)
 								{
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
@@ -374,7 +374,7 @@ public class roomcleanupScript : MonoBehaviour {
 						if (wall2==false)		
 						{
 							
-							((tk2dSprite)GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+							GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 							if (GameObject.Find ("sound_duster").audio.isPlaying==false)
 							{
 								GameObject.Find ("sound_duster").audio.Play();
@@ -383,7 +383,7 @@ public class roomcleanupScript : MonoBehaviour {
 							if (alpha_wall2>=0f)
 							{
 								alpha_wall2-=0.008f;
-								((tk2dSprite)GameObject.Find ("wall2").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall2);
+								GameObject.Find ("wall2").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,alpha_wall2);
 								if (alpha_wall2<=0f)
 								{
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
@@ -417,7 +417,7 @@ public class roomcleanupScript : MonoBehaviour {
 						if (wall1==false)		
 						{
 							
-							((tk2dSprite)GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+							GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 							if (GameObject.Find ("sound_duster").audio.isPlaying==false)
 							{
 								GameObject.Find ("sound_duster").audio.Play();
@@ -426,7 +426,7 @@ public class roomcleanupScript : MonoBehaviour {
 							if (alpha_wall1>=0f)
 							{
 								alpha_wall1-=0.008f;
-								((tk2dSprite)GameObject.Find ("wall1").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_wall1);
+								GameObject.Find ("wall1").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,alpha_wall1);
 								if (alpha_wall1<=0f)
 								{
 									GameObject.Find ("spark_duster").GetComponent<ParticleSystem>();
@@ -451,7 +451,7 @@ public class roomcleanupScript : MonoBehaviour {
 		if (mop1==true && mop2==true && isallmop==false)		
 		{
 			//mop_clean
-			((tk2dSprite)GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,1f);
+			GameObject.Find ("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 			sparkles();
 			Destroy(GameObject.Find ("mop").GetComponent<DragSpa>());
 			iTween.MoveTo(GameObject.Find ("mop"), iTween.Hash("x",-5.667412f, "speed",5f));
@@ -476,7 +476,7 @@ public class roomcleanupScript : MonoBehaviour {
 						if (mop2==false)		
 						{
 							
-							((tk2dSprite)GameObject.Find ("indicator_mop").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+							GameObject.Find ("indicator_mop").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 							if (GameObject.Find ("sound_mop").audio.isPlaying==false)
 							{
 								GameObject.Find ("sound_mop").audio.Play();
@@ -485,7 +485,7 @@ public class roomcleanupScript : MonoBehaviour {
 							if (alpha_mop2>=0f)
 							{
 								alpha_mop2-=0.008f;
-								((tk2dSprite)GameObject.Find ("mop2").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_mop2);
+								GameObject.Find ("mop2").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,alpha_mop2);
 								if (alpha_mop2<=0f)
 								{
 									GameObject.Find ("spark_mop").GetComponent<ParticleSystem>();
@@ -522,7 +522,7 @@ public class roomcleanupScript : MonoBehaviour {
 						if (mop1==false)		
 						{
 							
-							((tk2dSprite)GameObject.Find ("indicator_mop").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+							GameObject.Find ("indicator_mop").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 							if (GameObject.Find ("sound_mop").audio.isPlaying==false)
 							{
 								GameObject.Find ("sound_mop").audio.Play();
@@ -531,7 +531,7 @@ public class roomcleanupScript : MonoBehaviour {
 							if (alpha_mop1>=0f)
 							{
 								alpha_mop1-=0.008f;
-								((tk2dSprite)GameObject.Find ("mop1").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_mop1);
+								GameObject.Find ("mop1").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,alpha_mop1);
 								if (alpha_mop1<=0f)
 								{
 									GameObject.Find ("spark_mop").GetComponent<ParticleSystem>();
@@ -554,7 +554,7 @@ public class roomcleanupScript : MonoBehaviour {
 		
 		if (dirt1==true && dirt2==true && isalldirt==false)		
 		{
-			((tk2dSprite)GameObject.Find ("indicator_mop").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,1f);
+			GameObject.Find ("indicator_mop").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 
 			
 			
@@ -590,7 +590,7 @@ public class roomcleanupScript : MonoBehaviour {
 						if (dirt2==false)		
 						{
 							
-							((tk2dSprite)GameObject.Find ("indicator_broom").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+							GameObject.Find ("indicator_broom").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 							
 							if (GameObject.Find ("sound_brush").audio.isPlaying==false)
 							{
@@ -601,7 +601,7 @@ public class roomcleanupScript : MonoBehaviour {
 							if (alpha_dirt2>=0f)
 							{
 								alpha_dirt2-=0.008f;
-								((tk2dSprite)GameObject.Find ("dirt2").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_dirt2);
+								GameObject.Find ("dirt2").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,alpha_dirt2);
 								if (alpha_dirt2<=0f)
 								{
 									GameObject.Find ("spark_broom").GetComponent<ParticleSystem>();
@@ -632,7 +632,7 @@ public class roomcleanupScript : MonoBehaviour {
 						if (dirt1==false)		
 						{
 							
-							((tk2dSprite)GameObject.Find ("indicator_broom").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+							GameObject.Find ("indicator_broom").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 							
 							
 							if (GameObject.Find ("sound_brush").audio.isPlaying==false)
@@ -643,7 +643,7 @@ public class roomcleanupScript : MonoBehaviour {
 							if (alpha_dirt1>=0f)
 							{
 								alpha_dirt1-=0.008f;
-								((tk2dSprite)GameObject.Find ("dirt1").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,alpha_dirt1);
+								GameObject.Find ("dirt1").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,alpha_dirt1);
 								if (alpha_dirt1<=0f)
 								{
 									GameObject.Find ("spark_broom").GetComponent<ParticleSystem>();
@@ -667,7 +667,7 @@ public class roomcleanupScript : MonoBehaviour {
 		{
 			
 			sparkles();
-			((tk2dSprite)GameObject.Find ("indicator_broom").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,1f);
+			GameObject.Find ("indicator_broom").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 			iTween.MoveTo(GameObject.Find ("score"), iTween.Hash("y",2.81f, "speed",5f));
 			isallbin=true;
 			iTween.MoveTo(GameObject.Find ("dustbin"), iTween.Hash("x",5.66f, "speed",5f));
@@ -1121,8 +1121,8 @@ public class roomcleanupScript : MonoBehaviour {
 	}
 	
 	private void bin(){
-		((tk2dSprite)GameObject.Find ("indicator_bin").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
-		((tk2dSprite)GameObject.Find ("indicator_bin2").transform.GetComponent<tk2dSprite>()).color = new Color(1f,1f,1f,0f);
+		GameObject.Find ("indicator_bin").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
+		GameObject.Find ("indicator_bin2").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		GameObject.Find ("sound_tap").audio.Play();
 		GameObject.Find ("spark_bin").GetComponent<ParticleSystem>();
 		GameObject.Find("spark_bin").renderer.sortingOrder = 100;
