@@ -55,7 +55,7 @@ public class BabyCareScript : MonoBehaviour
 		if(GameObject.Find("puff").transform.position.x >= -0.54951477)
 		if(GameObject.Find("puff").transform.position.x <= 0.45048523)
 		if(GameObject.Find("puff").transform.position.y > -1.002419)
-		if(GameObject.Find("puff").transform.position.y < 2.9975810000000003)
+		if(GameObject.Find("puff").transform.position.y < 2.997581)
 		{
 			GameObject.Find("particle_puff").GetComponent<ParticleSystem>().Play();
 
@@ -83,9 +83,9 @@ public class BabyCareScript : MonoBehaviour
 
 		//tissue
 		if(GameObject.Find("tissue").transform.position.x >= -0.28035557)
-		if(GameObject.Find("tissue").transform.position.x <= 0.11964443000000001)
-		if(GameObject.Find("tissue").transform.position.y > 0.4573090000000001)
-		if(GameObject.Find("tissue").transform.position.y < 1.6573090000000001 && !istissue)
+		if(GameObject.Find("tissue").transform.position.x <= 0.11964443)
+		if(GameObject.Find("tissue").transform.position.y > 0.457309)
+		if(GameObject.Find("tissue").transform.position.y < 1.657309 && !istissue)
 		{
 			if(!GameObject.Find ("sound_towel").audio.isPlaying)
 			{
@@ -136,7 +136,7 @@ public class BabyCareScript : MonoBehaviour
 		}
 
 		//cream
-		if(GameObject.Find("cream").transform.position.x >= -0.46623309999999996)
+		if(GameObject.Find("cream").transform.position.x >= -0.4662331)
 		if(GameObject.Find("cream").transform.position.x <= 0.7337669)
 		if(GameObject.Find("cream").transform.position.y > -0.9093066)
 		if(GameObject.Find("cream").transform.position.y < 0.2906934 && !iscream)
@@ -153,10 +153,10 @@ public class BabyCareScript : MonoBehaviour
 		}
 
 		//diaper
-		if(GameObject.Find("diaper").transform.position.x >= -0.06623310000000002)
+		if(GameObject.Find("diaper").transform.position.x >= -0.0662331)
 		if(GameObject.Find("diaper").transform.position.x <= 0.3337669)
 		if(GameObject.Find("diaper").transform.position.y > -0.6093066)
-		if(GameObject.Find("diaper").transform.position.y < -0.009306599999999998 && !isnewdaiper)
+		if(GameObject.Find("diaper").transform.position.y < -0.0093066 && !isnewdaiper)
 		{
 			isnewdaiper = true;
 			GameObject.Find("diaper").transform.GetComponent<tk2dSprite>().color = new Color(1,1,1,0);

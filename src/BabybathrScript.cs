@@ -71,7 +71,7 @@ public class BabybathrScript : MonoBehaviour {
 		
 			//towel animation
 			if(GameObject.Find("towel").transform.position.x >= -0.9852816f)
-				if(GameObject.Find("towel").transform.position.x <= -0.5852816000000001f)
+				if(GameObject.Find("towel").transform.position.x <= -0.5852816f)
 					if(GameObject.Find("towel").transform.position.y > 0.4342544f)
 						if(GameObject.Find("towel").transform.position.y < 1.0342544f && !towel1)
 						{
@@ -83,7 +83,7 @@ public class BabybathrScript : MonoBehaviour {
 			
 			if(GameObject.Find("towel").transform.position.x >= -1.278047f)
 				if(GameObject.Find("towel").transform.position.x <= -0.878047f)
-					if(GameObject.Find("towel").transform.position.y > -1.9273820000000002f)
+					if(GameObject.Find("towel").transform.position.y > -1.927382f)
 						if(GameObject.Find("towel").transform.position.y < -1.327382f && !towel2)
 						{
 							//play animation
@@ -93,9 +93,9 @@ public class BabybathrScript : MonoBehaviour {
 						}	
 			
 			if(GameObject.Find("towel").transform.position.x >= -0.8486582f)
-				if(GameObject.Find("towel").transform.position.x <= -0.44865819999999995f)
+				if(GameObject.Find("towel").transform.position.x <= -0.4486582f)
 					if(GameObject.Find("towel").transform.position.y > -1.0686051f)
-						if(GameObject.Find("towel").transform.position.y < -0.46860510000000005f && !towel3)
+						if(GameObject.Find("towel").transform.position.y < -0.4686051f && !towel3)
 						{
 							//play animation	
 							GameObject.Find("sound_towel").audio.Play();
@@ -144,7 +144,7 @@ public class BabybathrScript : MonoBehaviour {
 				}
 			
 			//sponge animation
-			if(GameObject.Find("sponge").transform.position.x >= -0.33751240000000005f)
+			if(GameObject.Find("sponge").transform.position.x >= -0.3375124f)
 				if(GameObject.Find("sponge").transform.position.x <= 0.4624876f)
 					if(GameObject.Find("sponge").transform.position.y > 1.341356f)	
 						if(GameObject.Find("sponge").transform.position.y < 1.941356f && !isshampoo)
@@ -224,7 +224,7 @@ public class BabybathrScript : MonoBehaviour {
 			
 			//soap animation
 			if(GameObject.Find("soap").transform.position.x >= -0.536754f)
-				if(GameObject.Find("soap").transform.position.x <= 0.26324600000000004f)
+				if(GameObject.Find("soap").transform.position.x <= 0.263246f)
 					if(GameObject.Find("soap").transform.position.y > -1.8513362f)
 						if(GameObject.Find("soap").transform.position.y < 2.1486638f && !issoap)
 						{

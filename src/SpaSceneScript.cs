@@ -207,7 +207,7 @@ public class SpaSceneScript : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		if(GameObject.Find("buffer").transform.position.x >= -2.0134030000000003 && GameObject.Find("buffer").transform.position.x <= -1.6134030000000001)
+		if(GameObject.Find("buffer").transform.position.x >= -2.013403 && GameObject.Find("buffer").transform.position.x <= -1.613403)
 		{
 			if(GameObject.Find("buffer").transform.position.y > -1.511196 && GameObject.Find("buffer").transform.position.y < -1.111196)
 			{	
@@ -258,7 +258,7 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("buffer").transform.position.x >= -1.870446 && GameObject.Find("buffer").transform.position.x <= -1.4704460000000001)
+		if(GameObject.Find("buffer").transform.position.x >= -1.870446 && GameObject.Find("buffer").transform.position.x <= -1.470446)
 		{
 			if(GameObject.Find("buffer").transform.position.y > -2.415649 && GameObject.Find("buffer").transform.position.y < -2.015649)
 			{	
@@ -277,7 +277,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("buffer").transform.position.x >= -1.55758 && GameObject.Find("buffer").transform.position.x <= -1.15758)
 		{
-			if(GameObject.Find("buffer").transform.position.y > -2.7016980000000004 && GameObject.Find("buffer").transform.position.y < -2.301698)
+			if(GameObject.Find("buffer").transform.position.y > -2.701698 && GameObject.Find("buffer").transform.position.y < -2.301698)
 			{	
 				if(!isbuffer5)
 				{
@@ -294,7 +294,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("buffer").transform.position.x >= 0.2659832 && GameObject.Find("buffer").transform.position.x <= 0.6659832)
 		{
-			if(GameObject.Find("buffer").transform.position.y > -2.7285150000000002 && GameObject.Find("buffer").transform.position.y < -2.328515)
+			if(GameObject.Find("buffer").transform.position.y > -2.728515 && GameObject.Find("buffer").transform.position.y < -2.328515)
 			{	
 				if(!isbuffer6)
 				{
@@ -311,7 +311,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("buffer").transform.position.x >= 0.6056664 && GameObject.Find("buffer").transform.position.x < 1.0056664)
 		{
-			if(GameObject.Find("buffer").transform.position.y > -3.044604 && GameObject.Find("buffer").transform.position.y < -2.6446039999999997)
+			if(GameObject.Find("buffer").transform.position.y > -3.044604 && GameObject.Find("buffer").transform.position.y < -2.644604)
 			{	
 				if(!isbuffer7)
 				{
@@ -326,9 +326,9 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("buffer").transform.position.x >= 0.966135 && GameObject.Find("buffer").transform.position.x <= 1.3661349999999999)
+		if(GameObject.Find("buffer").transform.position.x >= 0.966135 && GameObject.Find("buffer").transform.position.x <= 1.366135)
 		{
-			if(GameObject.Find("buffer").transform.position.y > -3.14974 && GameObject.Find("buffer").transform.position.y < -2.7497399999999996)
+			if(GameObject.Find("buffer").transform.position.y > -3.14974 && GameObject.Find("buffer").transform.position.y < -2.74974)
 			{	
 				if(!isbuffer8)
 				{
@@ -343,9 +343,9 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("buffer").transform.position.x >= 1.326603 && GameObject.Find("buffer").transform.position.x <= 1.7266029999999999)
+		if(GameObject.Find("buffer").transform.position.x >= 1.326603 && GameObject.Find("buffer").transform.position.x <= 1.726603)
 		{
-			if(GameObject.Find("buffer").transform.position.y > -3.1647600000000002 && GameObject.Find("buffer").transform.position.y < -2.76476)
+			if(GameObject.Find("buffer").transform.position.y > -3.16476 && GameObject.Find("buffer").transform.position.y < -2.76476)
 			{	
 				if(!isbuffer9)
 				{
@@ -362,7 +362,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("buffer").transform.position.x >= 1.642012 && GameObject.Find("buffer").transform.position.x <= 2.042012)
 		{
-			if(GameObject.Find("buffer").transform.position.y > -3.1647600000000002 && GameObject.Find("buffer").transform.position.y < -2.76476)
+			if(GameObject.Find("buffer").transform.position.y > -3.16476 && GameObject.Find("buffer").transform.position.y < -2.76476)
 			{	
 				if(!isbuffer10)
 				{
@@ -378,9 +378,9 @@ public class SpaSceneScript : MonoBehaviour
 		}
 		
 		
-		if(GameObject.Find("cutter").transform.position.x >= -2.423118 && GameObject.Find("cutter").transform.position.x <= -2.0231179999999997)
+		if(GameObject.Find("cutter").transform.position.x >= -2.423118 && GameObject.Find("cutter").transform.position.x <= -2.023118)
 		{
-			if(GameObject.Find("cutter").transform.position.y > -1.1972954 && GameObject.Find("cutter").transform.position.y < -0.7972954000000001)
+			if(GameObject.Find("cutter").transform.position.y > -1.1972954 && GameObject.Find("cutter").transform.position.y < -0.7972954)
 			{	
 				if(!iscutter1)
 				{
@@ -410,7 +410,7 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("cutter").transform.position.x >= -2.344125 && GameObject.Find("cutter").transform.position.x <= -1.9441249999999999)
+		if(GameObject.Find("cutter").transform.position.x >= -2.344125 && GameObject.Find("cutter").transform.position.x <= -1.944125)
 		{
 			if(GameObject.Find("cutter").transform.position.y > -1.829248 && GameObject.Find("cutter").transform.position.y < -1.429248)
 			{	
@@ -426,7 +426,7 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("cutter").transform.position.x >= -2.2124680000000003 && GameObject.Find("cutter").transform.position.x <= -1.8124680000000002)
+		if(GameObject.Find("cutter").transform.position.x >= -2.212468 && GameObject.Find("cutter").transform.position.x <= -1.812468)
 		{
 			if(GameObject.Find("cutter").transform.position.y > -2.18911 && GameObject.Find("cutter").transform.position.y < -1.78911)
 			{	
@@ -444,7 +444,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("cutter").transform.position.x >= -2.124696 && GameObject.Find("cutter").transform.position.x <= -1.724696)
 		{
-			if(GameObject.Find("cutter").transform.position.y > -2.6279660000000002 && GameObject.Find("cutter").transform.position.y < -2.227966)
+			if(GameObject.Find("cutter").transform.position.y > -2.627966 && GameObject.Find("cutter").transform.position.y < -2.227966)
 			{	
 				if(!iscutter5)
 				{
@@ -458,9 +458,9 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("cutter").transform.position.x >= -0.22883971 && GameObject.Find("cutter").transform.position.x <= 0.17116029000000002)
+		if(GameObject.Find("cutter").transform.position.x >= -0.22883971 && GameObject.Find("cutter").transform.position.x <= 0.17116029)
 		{
-			if(GameObject.Find("cutter").transform.position.y > -2.724514 && GameObject.Find("cutter").transform.position.y < -2.3245139999999997)
+			if(GameObject.Find("cutter").transform.position.y > -2.724514 && GameObject.Find("cutter").transform.position.y < -2.324514)
 			{	
 				if(!iscutter6)
 				{
@@ -474,9 +474,9 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("cutter").transform.position.x >= 0.19246180000000002 && GameObject.Find("cutter").transform.position.x <= 0.5924618)
+		if(GameObject.Find("cutter").transform.position.x >= 0.1924618 && GameObject.Find("cutter").transform.position.x <= 0.5924618)
 		{
-			if(GameObject.Find("cutter").transform.position.y > -2.8561710000000002 && GameObject.Find("cutter").transform.position.y < -2.456171)
+			if(GameObject.Find("cutter").transform.position.y > -2.856171 && GameObject.Find("cutter").transform.position.y < -2.456171)
 			{	
 				if(!iscutter7)
 				{
@@ -490,9 +490,9 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("cutter").transform.position.x >= 0.5259921000000001 && GameObject.Find("cutter").transform.position.x <= 0.9259921)
+		if(GameObject.Find("cutter").transform.position.x >= 0.5259921 && GameObject.Find("cutter").transform.position.x <= 0.9259921)
 		{
-			if(GameObject.Find("cutter").transform.position.y > -3.005382 && GameObject.Find("cutter").transform.position.y < -2.6053819999999996)
+			if(GameObject.Find("cutter").transform.position.y > -3.005382 && GameObject.Find("cutter").transform.position.y < -2.605382)
 			{	
 				if(!iscutter8)
 				{
@@ -508,7 +508,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("cutter").transform.position.x >= 0.903408 && GameObject.Find("cutter").transform.position.x <= 1.303408)
 		{
-			if(GameObject.Find("cutter").transform.position.y > -3.022936 && GameObject.Find("cutter").transform.position.y < -2.6229359999999997)
+			if(GameObject.Find("cutter").transform.position.y > -3.022936 && GameObject.Find("cutter").transform.position.y < -2.622936)
 			{	
 				if(!iscutter9)
 				{
@@ -525,7 +525,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("cutter").transform.position.x >= 1.219384 && GameObject.Find("cutter").transform.position.x <= 1.619384)
 		{
-			if(GameObject.Find("cutter").transform.position.y > -3.022936 && GameObject.Find("cutter").transform.position.y < -2.6229359999999997)
+			if(GameObject.Find("cutter").transform.position.y > -3.022936 && GameObject.Find("cutter").transform.position.y < -2.622936)
 			{	
 				if(!iscutter10)
 				{
@@ -540,9 +540,9 @@ public class SpaSceneScript : MonoBehaviour
 		}
 		
 		
-		if(GameObject.Find("dirt").transform.position.x >= -1.351993 && GameObject.Find("dirt").transform.position.x <= -0.9519930000000001)
+		if(GameObject.Find("dirt").transform.position.x >= -1.351993 && GameObject.Find("dirt").transform.position.x <= -0.951993)
 		{
-			if(GameObject.Find("dirt").transform.position.y > -1.1541891 && GameObject.Find("dirt").transform.position.y < -0.7541891000000001)
+			if(GameObject.Find("dirt").transform.position.y > -1.1541891 && GameObject.Find("dirt").transform.position.y < -0.7541891)
 			{
 				if(!isdirt1)
 				{
@@ -600,9 +600,9 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("dirt").transform.position.x >= -1.0201708 && GameObject.Find("dirt").transform.position.x <= -0.6201707999999999)
+		if(GameObject.Find("dirt").transform.position.x >= -1.0201708 && GameObject.Find("dirt").transform.position.x <= -0.6201708)
 		{
-			if(GameObject.Find("dirt").transform.position.y > -2.584711 && GameObject.Find("dirt").transform.position.y < -2.1847109999999996)
+			if(GameObject.Find("dirt").transform.position.y > -2.584711 && GameObject.Find("dirt").transform.position.y < -2.184711)
 			{
 				if(!isdirt5)
 				{
@@ -630,9 +630,9 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("dirt").transform.position.x >= 1.221471 && GameObject.Find("dirt").transform.position.x <= 1.6214709999999999)
+		if(GameObject.Find("dirt").transform.position.x >= 1.221471 && GameObject.Find("dirt").transform.position.x <= 1.621471)
 		{
-			if(GameObject.Find("dirt").transform.position.y > -2.7911780000000004 && GameObject.Find("dirt").transform.position.y < -2.391178)
+			if(GameObject.Find("dirt").transform.position.y > -2.791178 && GameObject.Find("dirt").transform.position.y < -2.391178)
 			{
 				if(!isdirt7)
 				{
@@ -647,7 +647,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("dirt").transform.position.x >= 1.560667 && GameObject.Find("dirt").transform.position.x <= 1.960667)
 		{
-			if(GameObject.Find("dirt").transform.position.y > -2.9239070000000003 && GameObject.Find("dirt").transform.position.y < -2.523907)
+			if(GameObject.Find("dirt").transform.position.y > -2.923907 && GameObject.Find("dirt").transform.position.y < -2.523907)
 			{
 				if(!isdirt8)
 				{
@@ -662,7 +662,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("dirt").transform.position.x >= 1.907237 && GameObject.Find("dirt").transform.position.x <= 2.307237)
 		{
-			if(GameObject.Find("dirt").transform.position.y > -2.9091590000000003 && GameObject.Find("dirt").transform.position.y < -2.509159)
+			if(GameObject.Find("dirt").transform.position.y > -2.909159 && GameObject.Find("dirt").transform.position.y < -2.509159)
 			{
 				if(!isdirt9)
 				{
@@ -853,7 +853,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("sponge").transform.position.x >= 0.717381 && GameObject.Find("sponge").transform.position.x <= 2.717381)
 		{
-			if(GameObject.Find("sponge").transform.position.y > -2.6563001 && GameObject.Find("sponge").transform.position.y < 0.34369989999999995)
+			if(GameObject.Find("sponge").transform.position.y > -2.6563001 && GameObject.Find("sponge").transform.position.y < 0.3436999)
 			{
 				if(!issponge2)
 				{
@@ -918,7 +918,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("soap").transform.position.x >= 0.637667 && GameObject.Find("soap").transform.position.x <= 2.637667)
 		{
-			if(GameObject.Find("soap").transform.position.y > -2.5431356000000003 && GameObject.Find("soap").transform.position.y < 0.45686439999999995)
+			if(GameObject.Find("soap").transform.position.y > -2.5431356 && GameObject.Find("soap").transform.position.y < 0.4568644)
 			{
 				if(!issoap2)
 				{
@@ -958,7 +958,7 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("soap").transform.position.x >= -0.6739010999999999 && GameObject.Find("soap").transform.position.x <= 1.3260989)
+		if(GameObject.Find("soap").transform.position.x >= -0.6739011 && GameObject.Find("soap").transform.position.x <= 1.3260989)
 		{
 			if(GameObject.Find("soap").transform.position.y > -1.93985248 && GameObject.Find("soap").transform.position.y < 1.06014752)
 			{	
@@ -1000,7 +1000,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("brush").transform.position.x >= 0.637667 && GameObject.Find("brush").transform.position.x <= 2.637667)
 		{
-			if(GameObject.Find("brush").transform.position.y > -2.5431356000000003 && GameObject.Find("brush").transform.position.y < 0.45686439999999995)
+			if(GameObject.Find("brush").transform.position.y > -2.5431356 && GameObject.Find("brush").transform.position.y < 0.4568644)
 			{
 				if(!isbrush2)
 				{
@@ -1032,7 +1032,7 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("brush").transform.position.x >= -0.6739010999999999 && GameObject.Find("brush").transform.position.x <= 1.3260989)
+		if(GameObject.Find("brush").transform.position.x >= -0.6739011 && GameObject.Find("brush").transform.position.x <= 1.3260989)
 		{
 			if(GameObject.Find("brush").transform.position.y > -1.93985248 && GameObject.Find("brush").transform.position.y < 1.06014752)
 			{
@@ -1070,7 +1070,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("blot2").transform.position.x >= 0.637667 && GameObject.Find("blot2").transform.position.x <= 2.637667)
 		{
-			if(GameObject.Find("blot2").transform.position.y > -1.5431356 && GameObject.Find("blot2").transform.position.y < 0.45686439999999995)
+			if(GameObject.Find("blot2").transform.position.y > -1.5431356 && GameObject.Find("blot2").transform.position.y < 0.4568644)
 			{
 				if(!isscrub2)
 				{
@@ -1148,7 +1148,7 @@ public class SpaSceneScript : MonoBehaviour
 		
 		if(GameObject.Find("cream_blot2").transform.position.x >= 0.637667 && GameObject.Find("cream_blot2").transform.position.x <= 2.637667)
 		{
-			if(GameObject.Find("cream_blot2").transform.position.y > -1.5431356 && GameObject.Find("cream_blot2").transform.position.y < 0.45686439999999995)
+			if(GameObject.Find("cream_blot2").transform.position.y > -1.5431356 && GameObject.Find("cream_blot2").transform.position.y < 0.4568644)
 			{
 				if(!iscream2)
 				{
@@ -1259,9 +1259,9 @@ public class SpaSceneScript : MonoBehaviour
 			}
 		}
 		
-		if(GameObject.Find("towel").transform.position.x >= 0.583223 && GameObject.Find("towel").transform.position.x <= 2.5832230000000003)
+		if(GameObject.Find("towel").transform.position.x >= 0.583223 && GameObject.Find("towel").transform.position.x <= 2.583223)
 		{
-			if(GameObject.Find("towel").transform.position.y > -1.7236641000000001 && GameObject.Find("towel").transform.position.y < 0.27633589999999997)
+			if(GameObject.Find("towel").transform.position.y > -1.7236641 && GameObject.Find("towel").transform.position.y < 0.2763359)
 			{				
 				if(!istowel2)
 				{
