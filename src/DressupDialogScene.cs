@@ -224,12 +224,12 @@ public class DressupDialogScene : MonoBehaviour {
 			obj.AddComponent<BoxCollider> ();
 			obj.transform.parent = GameObject.Find("Content").transform;
 			tk2dSprite newItem = obj.AddComponent<tk2dSprite>();
-			tk2dUIItem newItem1 = obj.AddComponent <tk2dUIItem>();
-			newItem1.isHoverEnabled = true;
-			newItem1.InternalSetIsChildOfAnotherUIItem(true);
-			newItem1.sendMessageTarget =GameObject.Find("Content");
-			newItem1.tag = string.Empty+i;
-			newItem1.OnClickUIItem += onReleaseItem;
+			tk2dUIItem newUIItem = obj.AddComponent <tk2dUIItem>();
+			newUIItem.isHoverEnabled = true;
+			newUIItem.InternalSetIsChildOfAnotherUIItem(true);
+			newUIItem.sendMessageTarget =GameObject.Find("Content");
+			newUIItem.tag = string.Empty+i;
+			newUIItem.OnClickUIItem += onReleaseItem;
 			newItem.Collection = collection;
 			newItem.spriteId = i;
 			newItem.SetSprite( newItem.Collection.GetSpriteIdByName(gameObjName+i+")" ) );
