@@ -1,6 +1,5 @@
 using UnityEngine;
 
- using UnityEngine;
 
 
 // Tk2d Controller.
